@@ -1,0 +1,9 @@
+using System;
+
+namespace Ace
+{
+    public interface IApplicationConfigurator
+    {
+        void AddConfigurator(Action<ApplicationBuilderContext> configurator);
+    }
+}
