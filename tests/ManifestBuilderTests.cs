@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using Ace.Locations;
+using Ace.Locations.Model;
 using Ace.Manifests;
 using Strings;
 using Xunit;
@@ -7,18 +10,18 @@ namespace Ace.Tests
     public class ManifestBuilderTests
     {
         [Fact]
-        public void BuildGivesTypePropertiesAndExportsUnderStringTableKeys()
+        public void GetManifestGivesTypePropertiesAndExportsUnderStringTableKeys()
         {
-            var exports = new object();
-            var manifestBuilder = new ManifestBuilder("Ace.Locations", "1.0", exports);
+            var manifest = LocationsLibrary.GetManifest();
 
-            var manifest = manifestBuilder.Build();
+            var assemblyName = typeof(LocationsProxy).Assembly.GetName();
             Assert.Equal(StringTable.GetTypeValue(), manifest[StringTable.GetTypeKey()]);
             var properties = Assert.IsType<LibraryManifestLibraryProperties>(manifest[StringTable.GetPropertiesKey()]);
-            Assert.Equal("Ace.Locations", properties.Name);
-            Assert.Equal("1.0", properties.Version);
-            Assert.Same(exports, manifest[StringTable.GetExportsKey()]);
-            Assert.Same(manifest, manifestBuilder.Build());
+            Assert.Equal(assemblyName.Name, properties.Name);
+            Assert.Equal(assemblyName.Version.ToString(), properties.Version);
+            var exports = Assert.IsType<Dictionary<string, object>>(manifest[StringTable.GetExportsKey()]);
+            Assert.Equal(typeof(LocationsProxy), exports[LocationsProxy.NAME]);
+            Assert.Same(manifest, LocationsLibrary.GetManifest());
         }
     }
 }
