@@ -1,5 +1,0 @@
-namespace System.Runtime.CompilerServices
-{
-    public class ScriptImportAttribute : Attribute
-    {}
-}
